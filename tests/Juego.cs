@@ -236,4 +236,62 @@ public class Juego
 		Jugar("touch monstruo llave2", "tap 50 420", "wait 0.02");
 		Assert.Equal(3, Motor.sucesos.Count(s => s.StartsWith("java")));
 	}
+
+	[Fact]
+	public void LaEspadaVuelaYElEnemigoQueTocaSangraYSeHunde()
+	{
+		Arrancar();
+		Assert.DoesNotContain("boton [botonEspada]", Motor.pantalla);
+		Jugar("touch heroe dadorEspada", "tap 60 310", "wait 0.02");
+		Vector3 salida = Objeto("espadaVa").transform.position;
+		Jugar("wait 1");
+		Assert.Equal(salida.z + 5, Objeto("espadaVa").transform.position.z, 1);
+		Jugar("touch espadaVa enemigo", "wait 0.5");
+		Assert.Contains("creado sangre", Motor.sucesos);
+		Assert.Null(Objeto("espadaVa"));
+		Assert.True(Objeto("enemigo").transform.position.y < 0);
+		Jugar("wait 0.6");
+		Assert.Null(Objeto("enemigo"));
+	}
+
+	[Fact]
+	public void LaEspadaSeAcabaEnLaParedOALosDiezSegundos()
+	{
+		Arrancar();
+		Jugar("touch heroe dadorEspada", "tap 60 310", "wait 0.02", "touch espadaVa pared");
+		Assert.Null(Objeto("espadaVa"));
+		Jugar("tap 60 310", "wait 9.9");
+		Assert.NotNull(Objeto("espadaVa"));
+		Jugar("wait 0.2");
+		Assert.Null(Objeto("espadaVa"));
+	}
+
+	[Fact]
+	public void LaCamaraDeLaIntroVuelveALosCincoSegundos()
+	{
+		Arrancar();
+		Jugar("wait 4.9");
+		Assert.False(Objeto("camara2").active);
+		Jugar("wait 0.2");
+		Assert.True(Objeto("camara2").active);
+	}
+
+	[Fact]
+	public void ElAguaDelAldeanoSeGuardaYLaPrincesaLaVe()
+	{
+		Arrancar();
+		Jugar("touch heroe monedaOro", "touch heroe balde", "touch heroe aldeano", "set hud habilitoSalida true", "tap 300 150", "wait 0.02");
+		Arrancar();
+		Jugar("touch heroe princesa");
+		Assert.Contains("imagen cartelPrinc2", Motor.pantalla);
+	}
+
+	[Fact]
+	public void ElQuitDeLaBotoneraSaleSinGuardar()
+	{
+		Arrancar();
+		Jugar("set hud habilitoSalida true", "tap 600 300");
+		Assert.True(Motor.salio);
+		Assert.False(File.Exists(Motor.archivoPrefs));
+	}
 }

@@ -46,6 +46,7 @@ public class Botonera : MonoBehaviour {
 			}
 			
 			if(GUI.Button(new Rect(230,280, BotDerecha.width*5, BotDerecha.height*2),"QUIT",GUIStyle.none)){
+				Application.Quit();
 			}
 		}
 		if(!deshabilitarCapas){
@@ -66,6 +67,12 @@ public class Botonera : MonoBehaviour {
 		//---------------------------------------------------ATRAS
 	    if (GUI.Button (new Rect(220,270, atras.width*0.8f, atras.height*0.8f),atras,GUIStyle.none)){
 			avanza.rotaAtras=true;
+		}
+		//---------------------------------------------------ESPADA
+		if(detectorDeColisiones.espadaEncontrada){
+			if (GUI.Button (new Rect(20,270, botonEspada.width*0.8f, botonEspada.height*0.8f),botonEspada,GUIStyle.none)){
+				AccionesJugador.tirarEspadaso = true;
+			}
 		}
 		}
 		GUILayout.EndArea();

@@ -15,6 +15,7 @@ public class NewBehaviourScript : MonoBehaviour {
 
 	
 	void Update () {
+			cont += Time.deltaTime;
 			if(cont > 5)
 			{
 				camera1.gameObject.active = true;

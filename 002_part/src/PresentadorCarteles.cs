@@ -116,6 +116,7 @@ public class PresentadorCarteles : MonoBehaviour {
 						if(detectorDeColisiones.baldeEncontrado == verdadero)
 						{
 							Botonera.agua = true;
+							detectorDeColisiones.aguaInt = 20;
 						}
 						else
 							GUI.DrawTexture(new Rect(190,-50,(cartel2AldeanoT.width * 1),(cartel2AldeanoT.height * 1)),cartel2AldeanoT);

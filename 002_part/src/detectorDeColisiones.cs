@@ -68,8 +68,7 @@ public class detectorDeColisiones : MonoBehaviour {
 
 		if(PlayerPrefs.GetInt("agua") == 20)
 		{
-			// Unlike the other items, aguaInt is never set here or on pickup, so saving writes
-			// whatever it already holds.
+			// aguaInt is set by Botonera's Start on load and by the villager when he gives water.
 			aguaEncontrada = true; 
 		}
 		if(PlayerPrefs.GetInt("balde") == 20)
