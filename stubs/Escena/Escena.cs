@@ -48,6 +48,7 @@ public static class Escena
 		string[] p = linea.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (p.Length == 0)
 			return "";
+		GameObject a = p.Length > 1 ? Buscar(p[1]) : null, b = p.Length > 2 ? Buscar(p[2]) : null;
 		switch (p[0])
 		{
 			case "wait":
@@ -65,14 +66,14 @@ public static class Escena
 				Motor.Cuadro();
 				break;
 			case "touch":
-				if (Buscar(p[1]) == null || Buscar(p[2]) == null)
-					return "no hay " + (Buscar(p[1]) == null ? p[1] : p[2]) + "\n";
-				Motor.Contacto(Buscar(p[1]), Buscar(p[2]));
+				if (a == null || b == null)
+					return "no hay " + (a == null ? p[1] : p[2]) + "\n";
+				Motor.Contacto(a, b);
 				Motor.Cuadro();
 				break;
 			case "set":
 				FieldInfo campo = null;
-				Component script = Buscar(p[1]) == null ? null : Buscar(p[1]).componentes.Find(c => (campo = c.GetType().GetField(p[2])) != null);
+				Component script = a == null ? null : a.componentes.Find(c => (campo = c.GetType().GetField(p[2])) != null);
 				if (script == null)
 					return "no hay " + p[1] + " " + p[2] + "\n";
 				campo.SetValue(script, Convert.ChangeType(p[3], campo.FieldType));
@@ -94,10 +95,11 @@ public static class Escena
 		StringBuilder s = new StringBuilder();
 		for (; contados < Motor.sucesos.Count; contados++)
 			s.AppendLine(Motor.sucesos[contados]);
-		if (Buscar("heroe") != null)
-			s.AppendLine("heroe " + Buscar("heroe").transform.position + " mira " + Buscar("heroe").transform.eulerAngles.y + ", camara " + Buscar("camara").transform.position);
-		if (Buscar("sol") != null)
-			s.AppendLine("sol " + Buscar("sol").GetComponent<Light>().intensity.ToString("0.###") + ", soldadito " + Buscar("soldadito").GetComponent<Light>().intensity);
+		GameObject heroe = Buscar("heroe"), sol = Buscar("sol");
+		if (heroe != null)
+			s.AppendLine("heroe " + heroe.transform.position + " mira " + heroe.transform.eulerAngles.y + ", camara " + Buscar("camara").transform.position);
+		if (sol != null)
+			s.AppendLine("sol " + sol.GetComponent<Light>().intensity.ToString("0.###") + ", soldadito " + Buscar("soldadito").GetComponent<Light>().intensity);
 		s.AppendLine("pantalla: " + string.Join(", ", Motor.pantalla));
 		return s.ToString();
 	}
