@@ -48,9 +48,9 @@ public class PresentadorCarteles : MonoBehaviour {
 				GUILayout.BeginArea (new Rect (areaX, areaY, areaWidth, areaHeight));
 		
 		
-			// The dialog timer runs inside OnGUI, which can run several times per frame, so it may
-			// advance faster than real time.
-			if(retardo)
+			// OnGUI runs once for each GUI event of a frame, so the dialog timer advances only on the
+			// repaint, once a frame.
+			if(retardo && Event.current.type == EventType.Repaint)
 			{
 				tiempo += Time.deltaTime;
 				// When time runs out all dialog flags except Pcartelfinal and cartel2Aldeano are

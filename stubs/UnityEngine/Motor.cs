@@ -58,8 +58,14 @@ namespace UnityEngine
 				}
 			}
 			escena.ForEach(o => Llamar(o, "Update"));
-			pantalla.Clear();
-			escena.ForEach(o => Llamar(o, "OnGUI"));
+			// As in Unity, OnGUI runs once for each GUI event of the frame: the layout, then the repaint,
+			// which is what the screen shows.
+			foreach (EventType tipo in new EventType[] { EventType.Layout, EventType.Repaint })
+			{
+				Event.current = new Event { type = tipo };
+				pantalla.Clear();
+				escena.ForEach(o => Llamar(o, "OnGUI"));
+			}
 			foreach (GameObject o in destruidos)
 			{
 				objetos.Remove(o);

@@ -30,6 +30,14 @@ namespace UnityEngine
 
 	public enum ScaleMode { ScaleToFit }
 
+	public enum EventType { Layout, Repaint }
+
+	public class Event
+	{
+		public static Event current;
+		public EventType type;
+	}
+
 	public static class GUI
 	{
 		public static Matrix4x4 matrix;
