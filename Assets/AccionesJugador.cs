@@ -17,10 +17,8 @@ public class AccionesJugador : MonoBehaviour {
 
 	void Update () {
 		
-		bool verdadero = true;
-		
 		// The static flag is consumed here, so each request spawns exactly one sword.
-		if(tirarEspadaso == verdadero)
+		if(tirarEspadaso == true)
 		{
 			tirarEspadaso = false;
 			// The sword spawns at this object's position and facing.

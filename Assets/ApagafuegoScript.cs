@@ -14,11 +14,9 @@ public class ApagafuegoScript : MonoBehaviour {
 
 	void Update () {
 		
-		bool verdadero = true;
-		
 		// The flag is static and never reset here, so every instance replaces itself with a key
 		// once it is set.
-		if(apagar == verdadero)
+		if(apagar == true)
 		{
 			// Destroy takes effect at frame end, so the key below is still spawned at this
 			// position.

@@ -31,8 +31,6 @@ public class PresentadorCarteles : MonoBehaviour {
 		
 	void OnGUI ()
 	{
-			bool verdadero = true;
-				
 				// Same 800x480 virtual canvas scaling as the menu GUI.
 				float wScale = Screen.width/800f;
 				float hScale = Screen.height/480f;
@@ -83,7 +81,7 @@ public class PresentadorCarteles : MonoBehaviour {
 				{
 					// With water, the princess dialog switches to its second picture and signals
 					// the fire object to turn into a key.
-					if (Botonera.agua == verdadero)
+					if (Botonera.agua == true)
 					{
 						ApagafuegoScript.apagar = true;
 						GUI.DrawTexture(new Rect(190,-50,(cartelPrinc2.width * 1),(cartelPrinc2.height * 1)),cartelPrinc2);
@@ -105,15 +103,15 @@ public class PresentadorCarteles : MonoBehaviour {
 				
 				if(cartel1Aldeano)
 				{
-					if(detectorDeColisiones.monedaOroEncontrada != verdadero)
+					if(detectorDeColisiones.monedaOroEncontrada != true)
 					{
 					GUI.DrawTexture(new Rect(190,-50,(cartel1AldeanoT.width * 1),(cartel1AldeanoT.height * 1)),cartel1AldeanoT);
 					}
 					// With both coin and bucket, the villager grants water and draws no picture in
 					// that frame.
-					if(detectorDeColisiones.monedaOroEncontrada == verdadero)
+					if(detectorDeColisiones.monedaOroEncontrada == true)
 					{
-						if(detectorDeColisiones.baldeEncontrado == verdadero)
+						if(detectorDeColisiones.baldeEncontrado == true)
 						{
 							Botonera.agua = true;
 							detectorDeColisiones.aguaInt = 20;

@@ -32,12 +32,11 @@ public class dadorEspada : MonoBehaviour {
 	
 	void OnTriggerEnter(Collider collisionInfo)
 	{
-			bool verdadero = true;
 				if (collisionInfo.gameObject.tag == "jugador")
 			{
 				contar = true;
 				// The sound plays only when enabled; re-entering restarts the cooldown.
-				if(habilita == verdadero)
+				if(habilita == true)
 				{
 					habilita = false;
 					ManejadorSonidoCamara.encontroObjeto = true;

@@ -21,11 +21,9 @@ public class puertas : MonoBehaviour {
 	}
 	
 	void Update () {
-		bool verdadero = true;
-		
 		// Entering without the matching key consumes the request; the player must leave and
 		// re-enter after getting the key.
-		if(encontroPuerta == verdadero)
+		if(encontroPuerta == true)
 		{
 			encontroPuerta = false;
 			
@@ -33,9 +31,9 @@ public class puertas : MonoBehaviour {
 			{
 				// Each door checks its own key and opens once; unaVez flags stop the animation
 				// from replaying.
-				if(detectorDeColisiones.llave1Encontrada == verdadero)
+				if(detectorDeColisiones.llave1Encontrada == true)
 				{
-					if(unaVez == verdadero)
+					if(unaVez == true)
 					{
 						unaVez = false;
 						// Needs an Animation component with a clip named "abriendo".
@@ -46,9 +44,9 @@ public class puertas : MonoBehaviour {
 			
 			if(soyPuerta2)
 			{
-				if(detectorDeColisiones.llave2Encontrada == verdadero)
+				if(detectorDeColisiones.llave2Encontrada == true)
 				{
-					if(unaVez1 == verdadero)
+					if(unaVez1 == true)
 					{
 						unaVez1 = false;
 						animation.Play ("abriendo");
@@ -58,9 +56,9 @@ public class puertas : MonoBehaviour {
 				
 				if(soyPuerta3)
 				{
-					if(detectorDeColisiones.llave3Encontrada == verdadero)
+					if(detectorDeColisiones.llave3Encontrada == true)
 					{
-						if(unaVez2 == verdadero)
+						if(unaVez2 == true)
 						{
 							unaVez2 = false;
 							animation.Play ("abriendo");
